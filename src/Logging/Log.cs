@@ -4,6 +4,8 @@ using System.Web;
 using Priravex.Manager.SupportClasses;
 using log4net;
 
+[assembly: log4net.Config.XmlConfigurator(Watch = true)]
+
 namespace Priravex.Manager.Logging
 {
     public static class Log

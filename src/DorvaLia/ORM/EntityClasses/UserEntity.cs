@@ -15,7 +15,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.DQE.SqlServer;
+using SD.LLBLGen.Pro.DQE.PostgreSql;
 using Priravex.Manager.DorvaLia.ORM;
 using Priravex.Manager.DorvaLia.ORM.CollectionClasses;
 using Priravex.Manager.DorvaLia.ORM.FactoryClasses;
