@@ -1,0 +1,38 @@
+using log4net;
+using log4net.Appender;
+using log4net.Config;
+using log4net.Core;
+using Priravex.Manager.Logging;
+using Priravex.Manager.SupportClasses;
+using Xunit;
+
+namespace Priravex.Manager.Tests
+{
+    /// <summary>
+    /// Log.LogEntry's log4net entries.
+    /// </summary>
+    public class LogTests
+    {
+        public LogTests()
+        {
+            TestDatabase.EnsureSeeded();
+        }
+
+        [Fact]
+        public void LogEntryWritesTheUserTheRoleAndTheAction()
+        {
+            var appender = new MemoryAppender();
+            BasicConfigurator.Configure(LogManager.GetRepository(typeof(Log).Assembly), appender);
+            var profile = (PriravexProfileData)TestRequest.Run("bob").User;
+
+            Log.LogEntry("Opened the list", severity: Severity.Warn, action: LogActionType.View);
+
+            LoggingEvent entry = Assert.Single(appender.GetEvents());
+            Assert.Equal(Level.Warn, entry.Level);
+            Assert.Equal(profile.UserId, entry.Properties["UserId"]);
+            Assert.Equal("Reader", entry.Properties["Rol"]);
+            Assert.Equal("http://127.0.0.1/Default.aspx", entry.Properties["Url"]);
+            Assert.Equal("[ACTION:View] Opened the list", entry.RenderedMessage);
+        }
+    }
+}
