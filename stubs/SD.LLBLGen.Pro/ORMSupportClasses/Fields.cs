@@ -273,10 +273,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class IncludeFieldsList : ExcludeIncludeFieldsList
 	{
-		public IncludeFieldsList() : base(false)
-		{
-		}
-
 		public IncludeFieldsList(params IEntityFieldCore[] fields) : base(false)
 		{
 			foreach(IEntityFieldCore field in fields)
