@@ -105,10 +105,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		/// <summary>Updates the changed fields of the entity's row.</summary>
 		internal void UpdateExisting(IEntity entity, ITransaction containingTransaction)
 		{
-			if(!entity.Fields.Any(f => f.IsChanged))
-			{
-				return;
-			}
 			Execute(containingTransaction, connection =>
 			{
 				using(DbCommand command = _queryEngine.CreateUpdateCommand(connection, entity.Fields, CreatePrimaryKeyFilter(entity.Fields)))
@@ -163,7 +159,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				}
 			}
 			entity.Fields.State = EntityState.Fetched;
-			entity.Fields.IsDirty = false;
 			entity.IsNew = false;
 		}
 

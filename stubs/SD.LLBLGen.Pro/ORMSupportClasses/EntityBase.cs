@@ -134,7 +134,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			field.CurrentValue = value;
 			field.IsChanged = true;
-			Fields.IsDirty = true;
 			if(field.IsForeignKey && performDesyncForFKFields)
 			{
 				PerformDesyncSetupFKFieldChange(fieldIndex);
@@ -175,7 +174,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					dao.UpdateExisting(this, Transaction);
 				}
 				IsNew = false;
-				Fields.IsDirty = false;
 				Fields.State = EntityState.OutOfSync;
 				foreach(IEntityField field in Fields)
 				{

@@ -169,7 +169,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IEntityField this[string name] { get; }
 		int Count { get; }
 		EntityState State { get; set; }
-		bool IsDirty { get; set; }
+		bool IsDirty { get; }
 		IEnumerable<IEntityField> PrimaryKeyFields { get; }
 	}
 
@@ -207,7 +207,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public int Count { get { return _fields.Length; } }
 		public EntityState State { get; set; }
-		public bool IsDirty { get; set; }
+		/// <summary>True when a field has been changed since the entity was fetched or saved.</summary>
+		public bool IsDirty
+		{
+			get { return Array.Exists(_fields, f => f.IsChanged); }
+		}
 
 		public IEnumerable<IEntityField> PrimaryKeyFields
 		{
