@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Numerics;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 
@@ -87,8 +89,8 @@ namespace Priravex.Manager.SupportClasses
             // "CN="<nombre completo> - <NIF>", C=<codigo pais>
             _asunto = cert.Subject;
 
-            // Establecemos el número de serie del certificado
-            _serieDecimal = cert.SerialNumber;
+            // Establecemos el número de serie del certificado (SerialNumber lo da en hexadecimal)
+            _serieDecimal = BigInteger.Parse("0" + cert.SerialNumber, NumberStyles.HexNumber).ToString();
 
             // Establecemos el identificador de la entidad emisora
             _idEmisor = cert.Issuer;
@@ -97,7 +99,7 @@ namespace Priravex.Manager.SupportClasses
             {
                 _nif = identificador;
                 DateTime now = DateTime.Now;
-                _isValid = (_validFrom < now && now < _validUntil);
+                _isValid = (_validFrom < now && now < _validUntil && IsTrusted(cert));
                 return;
             }
 
@@ -111,7 +113,9 @@ namespace Priravex.Manager.SupportClasses
                         switch (p[0])
                         {
                             case "CN":
-                                var subject_cn_split = p[1].Split('-');
+                                // El NIF va tras el último guión: el nombre puede llevar otros
+                                int guion = p[1].LastIndexOf('-');
+                                var subject_cn_split = new[] { p[1].Substring(0, guion), p[1].Substring(guion + 1) };
                                 var nombre = subject_cn_split[0].Remove(0, 7);
                                 _nombreCompleto = nombre.Remove(nombre.Length - 1, 1);
                                 _nif = subject_cn_split[1].Remove(0, 5);
@@ -142,7 +146,20 @@ namespace Priravex.Manager.SupportClasses
                     break;
             }
             DateTime actual = DateTime.Now;
-            _isValid = (_validFrom < actual && actual < _validUntil && !string.IsNullOrEmpty(_nif));
+            _isValid = (_validFrom < actual && actual < _validUntil && !string.IsNullOrEmpty(_nif) && IsTrusted(cert));
+        }
+
+        /// <summary>
+        /// Indica si la cadena del certificado, con sus firmas, llega a una raíz de confianza de la máquina
+        /// (sin consultar la revocación)
+        /// </summary>
+        private static bool IsTrusted(X509Certificate2 cert)
+        {
+            using (X509Chain chain = new X509Chain())
+            {
+                chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+                return chain.Build(cert);
+            }
         }
         #endregion
 
@@ -219,9 +236,9 @@ namespace Priravex.Manager.SupportClasses
         {
             get
             {
-                long n;
-                bool isNumeric = Int64.TryParse(_serieDecimal, out n);
-                return isNumeric ? n.ToString("X") : string.Empty;
+                BigInteger n;
+                bool isNumeric = BigInteger.TryParse(_serieDecimal, out n);
+                return isNumeric ? n.ToString("X").TrimStart('0') : string.Empty;
             }
         }
 
