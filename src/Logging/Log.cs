@@ -19,13 +19,13 @@ namespace Priravex.Manager.Logging
         {
             try
             {
-                // Outside a request HttpContext.Current is null, so the property access throws and
-                // the catch below logs a fatal entry in its place.
+                // Outside a request HttpContext.Current is null: the entry is then written without
+                // the user's and the request's details.
                 HttpContext context = HttpContext.Current;
 
                 #region Properties
 
-                var profile = context.User as PriravexProfileData;
+                var profile = context != null ? context.User as PriravexProfileData : null;
                 if (profile != null)
                 {
                     log4net.ThreadContext.Properties["UserId"] = profile.UserId;
@@ -34,7 +34,7 @@ namespace Priravex.Manager.Logging
 
                 // Request details are only recorded for Warn and above, which relies on the order
                 // of the Severity values.
-                if (severity >= Severity.Warn)
+                if (severity >= Severity.Warn && context != null)
                 {
                     HttpRequest request = context.Request;
                     log4net.ThreadContext.Properties["Url"] = request.Url.ToString();

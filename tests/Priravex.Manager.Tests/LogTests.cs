@@ -34,5 +34,21 @@ namespace Priravex.Manager.Tests
             Assert.Equal("http://127.0.0.1/Default.aspx", entry.Properties["Url"]);
             Assert.Equal("[ACTION:View] Opened the list", entry.RenderedMessage);
         }
+
+        [Fact]
+        public void LogEntryOutsideARequestKeepsItsMessageAndException()
+        {
+            var appender = new MemoryAppender();
+            BasicConfigurator.Configure(LogManager.GetRepository(typeof(Log).Assembly), appender);
+            System.Web.HttpContext.Current = null;
+            var exception = new System.InvalidOperationException("start-up failed");
+
+            Log.LogEntry("Loading the roles", exception, Severity.Warn);
+
+            LoggingEvent entry = Assert.Single(appender.GetEvents());
+            Assert.Equal(Level.Warn, entry.Level);
+            Assert.Equal("Loading the roles", entry.RenderedMessage);
+            Assert.Same(exception, entry.ExceptionObject);
+        }
     }
 }
