@@ -13,16 +13,17 @@ namespace Priravex.Manager.Tests
     /// </summary>
     public class LogTests
     {
+        private readonly MemoryAppender appender = new MemoryAppender();
+
         public LogTests()
         {
             TestDatabase.EnsureSeeded();
+            BasicConfigurator.Configure(LogManager.GetRepository(typeof(Log).Assembly), appender);
         }
 
         [Fact]
         public void LogEntryWritesTheUserTheRoleAndTheAction()
         {
-            var appender = new MemoryAppender();
-            BasicConfigurator.Configure(LogManager.GetRepository(typeof(Log).Assembly), appender);
             var profile = (PriravexProfileData)TestRequest.Run("bob").User;
 
             Log.LogEntry("Opened the list", severity: Severity.Warn, action: LogActionType.View);
@@ -38,8 +39,6 @@ namespace Priravex.Manager.Tests
         [Fact]
         public void LogEntryOutsideARequestKeepsItsMessageAndException()
         {
-            var appender = new MemoryAppender();
-            BasicConfigurator.Configure(LogManager.GetRepository(typeof(Log).Assembly), appender);
             System.Web.HttpContext.Current = null;
             var exception = new System.InvalidOperationException("start-up failed");
 
