@@ -92,15 +92,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		private readonly IFieldInfo _info;
 		private readonly IFieldPersistenceInfo _persistenceInfo;
-		private readonly string _name;
-		private readonly Type _dataType;
 
 		public EntityField(IFieldInfo info, IFieldPersistenceInfo persistenceInfo)
 		{
 			_info = info;
 			_persistenceInfo = persistenceInfo;
-			_name = info.Name;
-			_dataType = info.DataType;
 		}
 
 		public EntityField(string name, string alias, Type dataType)
@@ -108,9 +104,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			throw new NotSupportedException("QuerySpec fields are not supported by the LLBLGen Pro stand-in.");
 		}
 
-		public string Name { get { return _name; } }
+		public string Name { get { return _info.Name; } }
 		public string ContainingObjectName { get { return _info.ContainingObjectName; } }
-		public Type DataType { get { return _dataType; } }
+		public Type DataType { get { return _info.DataType; } }
 		public int FieldIndex { get { return _info.FieldIndex; } }
 		public bool IsPrimaryKey { get { return _info.IsPrimaryKey; } }
 		public bool IsForeignKey { get { return _info.IsForeignKey; } }
