@@ -339,17 +339,14 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses
 			try
 			{
 				OnFetch();
-				// Index 3 is IdLog, written as the current value so the DAO builds its primary key
-				// filter from it. ForcedCurrentValueWrite sets the value even though IdLog may be
+				// IdLog is written as the current value so the DAO builds its primary key filter
+				// from it. ForcedCurrentValueWrite sets the value even though IdLog may be
 				// read-only for normal setters.
-				this.Fields[3].ForcedCurrentValueWrite(idLog);
+				this.Fields[(int)LogFieldIndex.IdLog].ForcedCurrentValueWrite(idLog);
 
 				// __LLBLGENPRO_USER_CODE_REGION_START PreProcedureFetch
 				// __LLBLGENPRO_USER_CODE_REGION_END
-				IDao dao = CreateDAOInstance();
-				// __LLBLGENPRO_USER_CODE_REGION_START CustomInitialization4
-				// __LLBLGENPRO_USER_CODE_REGION_END
-				dao.FetchExisting(this, this.Transaction, prefetchPathToUse, contextToUse, excludedIncludedFields);
+				CreateDAOInstance().FetchExisting(this, this.Transaction, prefetchPathToUse, contextToUse, excludedIncludedFields);
 				// __LLBLGENPRO_USER_CODE_REGION_START ProcedureFetched
 				// __LLBLGENPRO_USER_CODE_REGION_END
 				return (this.Fields.State==EntityState.Fetched);
@@ -405,76 +402,72 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses
 		/// <summary> The Date property of the Entity Log</summary>
 		public virtual System.DateTime Date
 		{
-			// The index passed to GetValue and SetValue is the field position in the fields
-			// object: 0 Date through 9 UserAgent, in the order of the custom property keys.
-			// Changing one index without the others, or without Fields[3] in Fetch, maps a
-			// property onto the wrong column.
-			get { return (System.DateTime)GetValue(0, true); }
-			set	{ SetValue(0, value, true); }
+			get { return (System.DateTime)GetValue((int)LogFieldIndex.Date, true); }
+			set	{ SetValue((int)LogFieldIndex.Date, value, true); }
 		}
 
 		/// <summary> The Exception property of the Entity Log</summary>
 		public virtual System.String Exception
 		{
-			get { return (System.String)GetValue(1, true); }
-			set	{ SetValue(1, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.Exception, true); }
+			set	{ SetValue((int)LogFieldIndex.Exception, value, true); }
 		}
 
 		/// <summary> The Identity property of the Entity Log</summary>
 		public virtual System.String Identity
 		{
-			get { return (System.String)GetValue(2, true); }
-			set	{ SetValue(2, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.Identity, true); }
+			set	{ SetValue((int)LogFieldIndex.Identity, value, true); }
 		}
 
 		/// <summary> The IdLog property of the Entity Log</summary>
 		public virtual System.Int32 IdLog
 		{
-			// Used as the primary key by Fetch and Refetch through index 3.
-			get { return (System.Int32)GetValue(3, true); }
-			set	{ SetValue(3, value, true); }
+			// Used as the primary key by Fetch and Refetch.
+			get { return (System.Int32)GetValue((int)LogFieldIndex.IdLog, true); }
+			set	{ SetValue((int)LogFieldIndex.IdLog, value, true); }
 		}
 
 		/// <summary> The IpAddress property of the Entity Log</summary>
 		public virtual System.String IpAddress
 		{
-			get { return (System.String)GetValue(4, true); }
-			set	{ SetValue(4, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.IpAddress, true); }
+			set	{ SetValue((int)LogFieldIndex.IpAddress, value, true); }
 		}
 
 		/// <summary> The Level property of the Entity Log</summary>
 		public virtual System.String Level
 		{
-			get { return (System.String)GetValue(5, true); }
-			set	{ SetValue(5, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.Level, true); }
+			set	{ SetValue((int)LogFieldIndex.Level, value, true); }
 		}
 
 		/// <summary> The Message property of the Entity Log</summary>
 		public virtual System.String Message
 		{
-			get { return (System.String)GetValue(6, true); }
-			set	{ SetValue(6, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.Message, true); }
+			set	{ SetValue((int)LogFieldIndex.Message, value, true); }
 		}
 
 		/// <summary> The Rol property of the Entity Log</summary>
 		public virtual System.String Rol
 		{
-			get { return (System.String)GetValue(7, true); }
-			set	{ SetValue(7, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.Rol, true); }
+			set	{ SetValue((int)LogFieldIndex.Rol, value, true); }
 		}
 
 		/// <summary> The Url property of the Entity Log</summary>
 		public virtual System.String Url
 		{
-			get { return (System.String)GetValue(8, true); }
-			set	{ SetValue(8, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.Url, true); }
+			set	{ SetValue((int)LogFieldIndex.Url, value, true); }
 		}
 
 		/// <summary> The UserAgent property of the Entity Log</summary>
 		public virtual System.String UserAgent
 		{
-			get { return (System.String)GetValue(9, true); }
-			set	{ SetValue(9, value, true); }
+			get { return (System.String)GetValue((int)LogFieldIndex.UserAgent, true); }
+			set	{ SetValue((int)LogFieldIndex.UserAgent, value, true); }
 		}
 		#endregion
 	}
