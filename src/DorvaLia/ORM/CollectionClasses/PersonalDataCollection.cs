@@ -117,8 +117,7 @@ namespace Priravex.Manager.DorvaLia.ORM.CollectionClasses
 			{
 				fields[0].AggregateFunctionToApply = aggregateToApply;
 			}
-			Priravex.Manager.DorvaLia.ORM.DaoClasses.PersonalDataDAO dao = Priravex.Manager.DorvaLia.ORM.FactoryClasses.DAOFactory.CreatePersonalDataDAO();
-			return dao.GetScalar(fields, Transaction, filter, relations, groupByClause);
+			return Priravex.Manager.DorvaLia.ORM.FactoryClasses.DAOFactory.CreatePersonalDataDAO().GetScalar(fields, Transaction, filter, relations, groupByClause);
 		}
 		/// <summary>Creates a new DAO instance so code which is in the base class can still use the proper DAO object.</summary>
 		/// <returns>Returns a new instance of the DAO object for this collection object</returns>

@@ -69,9 +69,9 @@ namespace Priravex.Manager.DorvaLia.ORM.CollectionClasses {
 		/// <param name="pageSize">The page size of the page to retrieve.</param>
 		public virtual bool GetMultiManyToOne(SD.LLBLGen.Pro.ORMSupportClasses.IEntity applicationInstance, long maxNumberOfItemsToReturn, SD.LLBLGen.Pro.ORMSupportClasses.ISortExpression sortClauses, SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter, int pageNumber, int pageSize)
 		{
-			bool failure = false;
-			failure |= (applicationInstance == null);
-			if(failure)
+			bool useFetchManyToOne = false;
+			useFetchManyToOne |= (applicationInstance != null);
+			if(!useFetchManyToOne)
 			{
 				return base.GetMulti(filter, maxNumberOfItemsToReturn, sortClauses, null, pageNumber, pageSize);
 			}

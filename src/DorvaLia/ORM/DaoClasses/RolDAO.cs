@@ -100,11 +100,9 @@ namespace Priravex.Manager.DorvaLia.ORM.DaoClasses
 			IPredicateExpression returnBucket = new PredicateExpression();
 			if(applicationInstance != null)
 			{
-				// Field 0 of the RolEntity field set is compared with ApplicationId, so the field
-				// order in EntityFieldsFactory must keep the application key at index 0. The cast
-				// throws InvalidCastException when applicationInstance is not an
+				// The cast throws InvalidCastException when applicationInstance is not an
 				// ApplicationEntity.
-				returnBucket.Add(new FieldCompareValuePredicate(fieldsToReturn[0], ComparisonOperator.Equal, ((ApplicationEntity)applicationInstance).ApplicationId));
+				returnBucket.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)RolFieldIndex.ApplicationId], ComparisonOperator.Equal, ((ApplicationEntity)applicationInstance).ApplicationId));
 			}
 			return returnBucket;
 		}

@@ -311,8 +311,7 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses {
 		{
 			// The current reference is captured, then cleared only after the base logic has
 			// unhooked its handler and removed this entity from the ApplicationLanguages side.
-			ApplicationEntity toDesetup = _application;
-			PerformDesetupSyncRelatedEntity( toDesetup, new PropertyChangedEventHandler( OnApplicationPropertyChanged ), "Application",
+			PerformDesetupSyncRelatedEntity( _application, new PropertyChangedEventHandler( OnApplicationPropertyChanged ), "Application",
 				Priravex.Manager.DorvaLia.ORM.RelationClasses.StaticApplicationLanguageRelations.ApplicationEntityUsingApplicationIdStatic, true, signalRelatedEntity, "ApplicationLanguages", resetFKFields, new int[] { (int)ApplicationLanguageFieldIndex.ApplicationId } );		
 			_application = null;
 		}
@@ -583,19 +582,19 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses {
 		}
 
 		/// <summary> Fetches the contents of this type using the fetch logic defined in TheDAO type objects</summary>
-		/// <param name="id">Id to use for fetching</param>
+		/// <param name="applicationLanguageId">Id to use for fetching</param>
 		/// <param name="prefetchPathToUse">The prefetch path to default to for this fetch</param>
 		/// <param name="contextToUse">The context to use for the fetch, which can be empty</param>
 		/// <param name="excludedIncludedFields">The ExcludeIncludeFieldsList instance to apply to the query to filter out fields.</param>
 		/// <returns>true if fetch succeeded, false otherwise</returns>
-		private bool Fetch(int id, IPrefetchPath prefetchPathToUse, Context contextToUse, ExcludeIncludeFieldsList excludedIncludedFields)
+		private bool Fetch(int applicationLanguageId, IPrefetchPath prefetchPathToUse, Context contextToUse, ExcludeIncludeFieldsList excludedIncludedFields)
 		{
 			try
 			{
 				OnFetch();
 				// The PK is written with a forced write, so the DAO fetches by this id even if the
 				// field is read-only or unchanged.
-				this.Fields[(int)ApplicationLanguageFieldIndex.ApplicationLanguageId].ForcedCurrentValueWrite(id);
+				this.Fields[(int)ApplicationLanguageFieldIndex.ApplicationLanguageId].ForcedCurrentValueWrite(applicationLanguageId);
 				CreateDAOInstance().FetchExisting(this, this.Transaction, prefetchPathToUse, contextToUse, excludedIncludedFields);
 				// Success means the DAO moved the fields to the Fetched state. When no row is
 				// found, false is returned and no exception is thrown.
@@ -635,7 +634,7 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses {
 		
 		/// <summary>A dictionary which contains custom properties for entity type instances of this entity type. The Key is the name of the custom property, the
 		/// Value is the custom property value itself.</summary>
-		public static new Dictionary<string, string> CustomProperties
+		public static Dictionary<string, string> CustomProperties
 		{
 			get { return _customProperties;}
 		}		
@@ -670,7 +669,7 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses {
 		
 		/// <summary>A dictionary of Dictionaries for custom properties for fields of this entity. The top-level Dictionary is keyed on fieldname with all values
 		/// the per-fieldname dictionary, containing the custom properties for that field, keyed on property name.</summary>
-		public static new Dictionary<string, Dictionary<string, string>> FieldsCustomProperties
+		public static Dictionary<string, Dictionary<string, string>> FieldsCustomProperties
 		{
 			get { return _fieldsCustomProperties;}
 		}

@@ -33,8 +33,9 @@ namespace Priravex.Manager.DorvaLia.ORM.RelationClasses
 		/// <returns>a list of IEntityRelation objects</returns>
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
-			List<IEntityRelation> relations = new List<IEntityRelation>();
-			return relations;
+			// Log has no relations, so this list is always empty and GetAllRelations on the entity
+			// returns nothing.
+			return new List<IEntityRelation>();
 		}
 		
 		/// <summary>Gets the type of the related entity to this entity in a hierarchy if the target entity is a subtype entity, otherwise null</summary>
