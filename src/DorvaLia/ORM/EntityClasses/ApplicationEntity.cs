@@ -659,11 +659,11 @@ namespace Priravex.Manager.DorvaLia.ORM.EntityClasses {
 			_fieldsCustomProperties.Add("Description", fieldHashtable);
 		}
 
-		/// <summary>Fetches the entity from the persistent storage. Данные за сущностью Приложение будут извлечены из хранилища и помещены в этот объект Приложение</summary>
+		/// <summary>Fetches the entity from the persistent storage. The data of the Application entity is read from the storage into this Application object</summary>
 		/// <param name="applicationId">PK value for Application which data should be fetched into this Application object</param>
-		/// <param name="prefetchPathToUse">прямой путь для предварительной выборки, который будет применён на эту выборку</param>
+		/// <param name="prefetchPathToUse">The prefetch path to use for this fetch</param>
 		/// <param name="contextToUse">Context to use for fetch. Context is used for caching inside LLBLGen Pro entity fetch logic. Context object should live for a short period of time, and not be used across multiple fetch actions.</param>
-		/// <returns>True если выборка прошла успешно, false в ином случае.</returns>
+		/// <returns>True if the fetch succeeded, false otherwise.</returns>
 		/// <param name="excludedIncludedFields">Field list to exclude or include when fetching the entity. If the list is marked for exclusion, all fields specified in the list will not be retrieved. If marked for inclusion, only those fields will be retrieved. If null, all fields are retrieved.</param>
 		private bool Fetch(System.Int32 applicationId, IPrefetchPath prefetchPathToUse, Context contextToUse, ExcludeIncludeFieldsList excludedIncludedFields)
 		{

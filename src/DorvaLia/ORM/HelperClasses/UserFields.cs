@@ -11,8 +11,8 @@ namespace Priravex.Manager.DorvaLia.ORM.HelperClasses
 		public static EntityField ApplicationId
 		{
 			// Each getter makes a new field object through the factory, so a value set on one
-			// returned field never reaches another; keep the cast, since the factory result is
-			// cast to EntityField.
+			// returned field never reaches another; keep the cast, since the factory returns
+			// IEntityField.
 			get { return (EntityField)EntityFieldFactory.Create(UserFieldIndex.ApplicationId);}
 		}
 		

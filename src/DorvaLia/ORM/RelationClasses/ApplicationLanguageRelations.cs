@@ -56,8 +56,6 @@ namespace Priravex.Manager.DorvaLia.ORM.RelationClasses
 		{
 			get
 			{
-				// SecurityUtils reaches this relation through LanguageEntity.Relations to join
-				// Language with ApplicationLanguage when it loads an application's languages.
 				IEntityRelation toReturn = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Language", false);
 				toReturn.AddEntityFieldPair(LanguageFields.LanguageId, ApplicationLanguageFields.LanguageId);
 

@@ -24,8 +24,8 @@ namespace Priravex.Manager.DorvaLia.ORM.RelationClasses
 			get
 			{
 				// The name passed here must match the navigator name on UserEntity, and the false
-				// flag marks the relation as not weak; each call builds a new instance, so callers
-				// may change it without affecting others.
+				// flag says that User, the start entity, is not the primary key side; each call
+				// builds a new instance, so callers may change it without affecting others.
 				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Application", false);
 				// The primary key side comes first and the foreign key side second; swapping them
 				// reverses the direction of the join.
