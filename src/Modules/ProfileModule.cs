@@ -50,12 +50,11 @@ namespace Priravex.Manager.Modules
       }
 
       /// <summary>
-      /// Step 1: Authentication Layer. Determines if user is authenticated, 
+      /// Authentication Layer. Determines if user is authenticated, 
       /// whom is and if his account exists in database, and also gets a roles list
       /// </summary>
       void OnPostAcquireRequestState(object source, EventArgs e)
       {
-         HttpApplication app = (HttpApplication)source;
          HttpContext context = HttpContext.Current;
 
          MyHttpHandler origHandler = context.Handler as MyHttpHandler;
@@ -82,7 +81,7 @@ namespace Priravex.Manager.Modules
          }
          else
          {
-            context.User = (IPrincipal)profile;
+            context.User = profile;
          }
       }
 
@@ -108,7 +107,7 @@ namespace Priravex.Manager.Modules
             SendUnauthorizedCode(context.Response,"403 No autorizado");
          }
 
-         IPrincipal principal = context.User = Thread.CurrentPrincipal = newProfile;
+         context.User = Thread.CurrentPrincipal = newProfile;
          SecuritySession.Profile = newProfile; 
 
          if (newProfile.ManyRoles)
@@ -125,7 +124,7 @@ namespace Priravex.Manager.Modules
       /// <returns>true if successful</returns>
       public static bool SelectRole(int rolId)
       {
-         if (Utils.SecurityUtils.Roles.FirstOrDefault(r => r.RolId == rolId) == null)
+         if (SecurityUtils.Roles.FirstOrDefault(r => r.RolId == rolId) == null)
          {
             return false; // Illegal role
          }

@@ -11,11 +11,11 @@ namespace Priravex.Manager.SupportClasses
     public class PriravexManagerConfiguration : ConfigurationSection
     {
         /// <summary>
-        /// Value of &gt;section Name=&quot;Manager&quot; ... /&lt;
+        /// Value of &lt;section name=&quot;Priravex.Manager&quot; ... /&gt;
         /// </summary>
         private const string CONFIG_SECTION = "Priravex.Manager";
         /// <summary>
-        /// Value of &gt;add name=&quot;ConnectionString.Priravex.Manager&quot; ... /&lt;
+        /// Value of &lt;add name=&quot;ConnectionString.Priravex.Manager&quot; ... /&gt;
         /// </summary>
         internal const string CONNECTION_STRING = "ConnectionString.Priravex.Manager";
 
